@@ -14,6 +14,7 @@ namespace ABI.Microsoft.Web.WebView2.Core
     /// </summary>
     internal static class ICoreWebView2NotificationMethods
     {
+        internal static global::System.Guid IID => typeof(global::Microsoft.Web.WebView2.Core.ICoreWebView2Notification).GUID;
         /// <summary>
         /// Volatile so a thread that reads a non-null table also sees it fully constructed before
         /// using it.

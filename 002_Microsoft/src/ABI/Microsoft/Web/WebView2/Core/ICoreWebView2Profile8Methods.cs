@@ -14,6 +14,7 @@ namespace ABI.Microsoft.Web.WebView2.Core
     /// </summary>
     internal static class ICoreWebView2Profile8Methods
     {
+        internal static global::System.Guid IID => typeof(global::Microsoft.Web.WebView2.Core.ICoreWebView2Profile8).GUID;
         /// <summary>
         /// Volatile so the fast-path null check never observes a partly published table.
         /// </summary>

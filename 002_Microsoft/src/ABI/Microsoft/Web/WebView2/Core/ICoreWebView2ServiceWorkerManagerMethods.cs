@@ -14,6 +14,7 @@ namespace ABI.Microsoft.Web.WebView2.Core
     /// </summary>
     internal static class ICoreWebView2ServiceWorkerManagerMethods
     {
+        internal static global::System.Guid IID => typeof(global::Microsoft.Web.WebView2.Core.ICoreWebView2ServiceWorkerManager).GUID;
         /// <summary>
         /// Volatile so the unlocked read in the property below cannot observe a table before its
         /// construction is visible.

@@ -15,6 +15,7 @@ namespace ABI.Microsoft.Web.WebView2.Core
     /// </summary>
     internal static class ICoreWebView2ServiceWorkerMethods
     {
+        internal static global::System.Guid IID => typeof(global::Microsoft.Web.WebView2.Core.ICoreWebView2ServiceWorker).GUID;
         /// <summary>
         /// Both fields are volatile so the unlocked fast-path reads in the properties below see
         /// fully built tables.

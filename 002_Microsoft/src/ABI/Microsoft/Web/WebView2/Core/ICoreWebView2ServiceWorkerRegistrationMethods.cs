@@ -14,6 +14,7 @@ namespace ABI.Microsoft.Web.WebView2.Core
     /// </summary>
     internal static class ICoreWebView2ServiceWorkerRegistrationMethods
     {
+        internal static global::System.Guid IID => typeof(global::Microsoft.Web.WebView2.Core.ICoreWebView2ServiceWorkerRegistration).GUID;
         /// <summary>
         /// Both tables are read without a lock, so volatile keeps the publication of a new table
         /// visible across threads.

@@ -14,6 +14,7 @@ namespace ABI.Microsoft.Web.WebView2.Core
     /// </summary>
     internal static class ICoreWebView2SharedWorkerManagerMethods
     {
+        internal static global::System.Guid IID => typeof(global::Microsoft.Web.WebView2.Core.ICoreWebView2SharedWorkerManager).GUID;
         /// <summary>
         /// Volatile so threads that skip the initializer never see a partially constructed table.
         /// </summary>

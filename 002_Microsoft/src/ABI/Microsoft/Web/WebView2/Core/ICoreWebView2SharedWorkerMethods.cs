@@ -14,6 +14,7 @@ namespace ABI.Microsoft.Web.WebView2.Core
     /// </summary>
     internal static class ICoreWebView2SharedWorkerMethods
     {
+        internal static global::System.Guid IID => typeof(global::Microsoft.Web.WebView2.Core.ICoreWebView2SharedWorker).GUID;
         /// <summary>
         /// Volatile for the same reason as the other lazy tables: the read outside CompareExchange
         /// must see a completed object.
