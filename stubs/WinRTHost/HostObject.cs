@@ -106,9 +106,14 @@ namespace WinRTHost
         {
             foreach (var (_, handler) in _handlers.GetValueOrDefault(eventName)?.ToArray() ?? [])
             {
-                Marshal.ThrowExceptionForHR(((delegate* unmanaged<IntPtr, IntPtr, IntPtr, int>)(*(IntPtr**)handler)[3])(handler, Pointer, args?.Pointer ?? IntPtr.Zero));
+                Marshal.ThrowExceptionForHR(Invoke(handler, Pointer, args?.Pointer ?? IntPtr.Zero));
             }
         }
+
+        /// <summary>
+        /// Calls Invoke, slot 3, of a native delegate.
+        /// </summary>
+        private static int Invoke(IntPtr handler, IntPtr a, IntPtr b) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, int>)(*(IntPtr**)handler)[3])(handler, a, b);
 
         private int QueryInterface(IntPtr self, IntPtr iidPointer, IntPtr result)
         {
