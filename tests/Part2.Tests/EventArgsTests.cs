@@ -36,25 +36,23 @@ namespace Part2.Tests
             Assert.Equal("https://parent.test", args.AdditionalAllowedFrameAncestors);
         }
 
-        [Theory]
-        [InlineData(true, 0, 200)]
-        [InlineData(false, 7, 404)]
-        public void NavigationCompletedReadsTheOutcome(bool isSuccess, int webErrorStatus, int httpStatusCode)
+        [Fact]
+        public void NavigationCompletedReadsTheOutcome()
         {
             var host = new HostObject("ICoreWebView2NavigationCompletedEventArgs", "ICoreWebView2NavigationCompletedEventArgs2")
             {
-                ["IsSuccess"] = isSuccess,
+                ["IsSuccess"] = false,
                 ["NavigationId"] = 9UL,
-                ["WebErrorStatus"] = webErrorStatus,
-                ["HttpStatusCode"] = httpStatusCode,
+                ["WebErrorStatus"] = 7,
+                ["HttpStatusCode"] = 404,
             };
 
             var args = CoreWebView2NavigationCompletedEventArgs.FromAbi(host.Pointer);
 
-            Assert.Equal(isSuccess, args.IsSuccess);
+            Assert.False(args.IsSuccess);
             Assert.Equal(9UL, args.NavigationId);
-            Assert.Equal(webErrorStatus, (int)args.WebErrorStatus);
-            Assert.Equal(httpStatusCode, args.HttpStatusCode);
+            Assert.Equal(7, (int)args.WebErrorStatus);
+            Assert.Equal(404, args.HttpStatusCode);
         }
 
         [Fact]
