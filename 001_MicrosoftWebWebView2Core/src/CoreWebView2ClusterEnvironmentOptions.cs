@@ -588,9 +588,11 @@ namespace Microsoft.Web.WebView2.Core
 
         void Initialize()
         {
-            // RawOptions already holds the registrations passed to the public constructor.
-            if (_rawNative is RawOptions)
+            // RawOptions already holds the registrations passed to the public constructor, so they
+            // are taken from it without a native round trip.
+            if (_rawNative is RawOptions rawOptions)
             {
+                _customSchemeRegistrations = rawOptions.CustomSchemeRegistrations;
                 return;
             }
             // This cast through the interface property throws NotImplementedException if the

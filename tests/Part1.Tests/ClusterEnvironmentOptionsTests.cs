@@ -64,7 +64,9 @@ namespace Part1.Tests
 
             IntPtr unknown = Marshal.GetIUnknownForObject(options._rawNative);
             Dictionary<string, object> values = HostOptions.Read(unknown, out List<HostRegistration> registrations);
+            var handedBack = new CoreWebView2ClusterEnvironmentOptions(Marshal.GetObjectForIUnknown(unknown));
             Marshal.Release(unknown);
+            Assert.Equal(new[] { first, second }, handedBack.CustomSchemeRegistrations);
 
             Assert.Equal("shared", values["ClusterName"]);
             Assert.Equal(1, values["AreBrowserExtensionsEnabled"]);
