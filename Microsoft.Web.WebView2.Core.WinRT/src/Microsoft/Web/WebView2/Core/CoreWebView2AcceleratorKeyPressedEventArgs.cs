@@ -60,9 +60,8 @@ namespace Microsoft.Web.WebView2.Core
                 return null;
             }
             // Marshals the pointer through the runtime's inspectable marshaler, which supplies the
-            // wrapper for that native object; the cast assumes the pointer really is this runtime
-            // class.
-            return (global::Microsoft.Web.WebView2.Core.CoreWebView2AcceleratorKeyPressedEventArgs)global::WinRT.MarshalInspectable<global::Microsoft.Web.WebView2.Core.CoreWebView2AcceleratorKeyPressedEventArgs>.FromAbi(thisPtr);
+            // wrapper for that native object; it assumes the pointer really is this runtime class.
+            return global::WinRT.MarshalInspectable<global::Microsoft.Web.WebView2.Core.CoreWebView2AcceleratorKeyPressedEventArgs>.FromAbi(thisPtr);
         }
         internal CoreWebView2AcceleratorKeyPressedEventArgs(global::WinRT.IObjectReference objRef)
         {

@@ -34,7 +34,7 @@ namespace Microsoft.Web.WebView2.Core
             {
                 return null;
             }
-            return (global::Microsoft.Web.WebView2.Core.CoreWebView2BasicAuthenticationRequestedEventArgs)global::WinRT.MarshalInspectable<global::Microsoft.Web.WebView2.Core.CoreWebView2BasicAuthenticationRequestedEventArgs>.FromAbi(thisPtr);
+            return global::WinRT.MarshalInspectable<global::Microsoft.Web.WebView2.Core.CoreWebView2BasicAuthenticationRequestedEventArgs>.FromAbi(thisPtr);
         }
         internal CoreWebView2BasicAuthenticationRequestedEventArgs(global::WinRT.IObjectReference objRef)
         {

@@ -36,9 +36,9 @@ namespace Microsoft.Web.WebView2.Core
             {
                 return null;
             }
-            // For any nonzero pointer, delegates to the runtime's inspectable marshaler and then
-            // casts the result to this class.
-            return (global::Microsoft.Web.WebView2.Core.CoreWebView2BasicAuthenticationResponse)global::WinRT.MarshalInspectable<global::Microsoft.Web.WebView2.Core.CoreWebView2BasicAuthenticationResponse>.FromAbi(thisPtr);
+            // For any nonzero pointer, delegates to the runtime's inspectable marshaler, which
+            // returns this class.
+            return global::WinRT.MarshalInspectable<global::Microsoft.Web.WebView2.Core.CoreWebView2BasicAuthenticationResponse>.FromAbi(thisPtr);
         }
         internal CoreWebView2BasicAuthenticationResponse(global::WinRT.IObjectReference objRef)
         {

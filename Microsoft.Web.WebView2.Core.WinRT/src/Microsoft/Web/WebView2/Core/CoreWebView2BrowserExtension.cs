@@ -32,7 +32,7 @@ namespace Microsoft.Web.WebView2.Core
             {
                 return null;
             }
-            return (global::Microsoft.Web.WebView2.Core.CoreWebView2BrowserExtension)global::WinRT.MarshalInspectable<global::Microsoft.Web.WebView2.Core.CoreWebView2BrowserExtension>.FromAbi(thisPtr);
+            return global::WinRT.MarshalInspectable<global::Microsoft.Web.WebView2.Core.CoreWebView2BrowserExtension>.FromAbi(thisPtr);
         }
         internal CoreWebView2BrowserExtension(global::WinRT.IObjectReference objRef)
         {
