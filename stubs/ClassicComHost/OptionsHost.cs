@@ -164,7 +164,7 @@ namespace ClassicComHost
                 var values = new Dictionary<string, object>();
                 for (int i = 0; i < OptionNames.Length; i++)
                 {
-                    values[OptionNames[i]] = StringOptions.Contains(OptionNames[i]) ? (object)ReadString(options, 3 + 2 * i) : ReadInt(options, 3 + 2 * i);
+                    values[OptionNames[i]] = StringOptions.Contains(OptionNames[i]) ? ReadString(options, 3 + 2 * i) : ReadInt(options, 3 + 2 * i);
                 }
                 registrations = ReadRegistrations(options, 3 + 2 * OptionNames.Length);
                 return values;

@@ -80,7 +80,7 @@ namespace WinRTHost
                     return HandOut(args[0], new HostObject(AsyncAction));
                 case "put_Completed":
                     // The work is done when the action is handed out, so the handler runs at once.
-                    return Invoke(args[0], Pointer, (IntPtr)(int)AsyncStatus.Completed);
+                    return Invoke(args[0], Pointer, (IntPtr)AsyncStatus.Completed);
                 case "GetResults":
                     return 0;
                 default:

@@ -141,7 +141,7 @@ namespace WinRTHost
                 SlotKind.Set when slot.Type == typeof(double) => new SetDoubleFn((self, value) => guard(() => Store(slot.Member, value))),
                 SlotKind.Set => new Fn1((self, value) => guard(() => Store(slot.Member, Read(value, slot.Type)))),
                 SlotKind.Add => new Fn2((self, handler, token) => guard(() => AddHandler(slot.Member, handler, (long*)token))),
-                SlotKind.Remove => new Fn1((self, token) => guard(() => RemoveHandler(slot.Member, (long)token))),
+                SlotKind.Remove => new Fn1((self, token) => guard(() => RemoveHandler(slot.Member, token))),
                 _ => slot.Arity switch
                 {
                     0 => new Fn0(self => guard(() => Call(slot.Member))),
@@ -228,7 +228,7 @@ namespace WinRTHost
             }
             if (type.IsValueType)
             {
-                long bits = (long)raw;
+                long bits = raw;
                 object value = Marshal.PtrToStructure((IntPtr)(&bits), type.IsEnum ? Enum.GetUnderlyingType(type) : type);
                 return type.IsEnum ? Enum.ToObject(type, value) : value;
             }
