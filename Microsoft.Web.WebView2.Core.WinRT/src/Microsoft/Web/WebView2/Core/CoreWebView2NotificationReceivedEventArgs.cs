@@ -91,18 +91,18 @@ namespace Microsoft.Web.WebView2.Core
         /// </summary>
         public global::Windows.Foundation.Deferral GetDeferral()
         {
-            return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.GetDeferral((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs));
+            return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.GetDeferral(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs);
         }
     
         public bool Handled
         {
             get
             {
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.get_Handled((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.get_Handled(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs);
             }
             set
             {
-                ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.set_Handled((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs), value);
+                ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.set_Handled(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs, value);
             }
         }
     
@@ -113,7 +113,7 @@ namespace Microsoft.Web.WebView2.Core
         {
             get
             {
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.get_Notification((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.get_Notification(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs);
             }
         }
     
@@ -121,7 +121,7 @@ namespace Microsoft.Web.WebView2.Core
         {
             get
             {
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.get_SenderOrigin((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2NotificationReceivedEventArgsMethods.get_SenderOrigin(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2NotificationReceivedEventArgs);
             }
         }
     

@@ -117,7 +117,7 @@ namespace Microsoft.Web.WebView2.Core
         /// </summary>
         public global::Windows.Foundation.Deferral GetDeferral()
         {
-            return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.GetDeferral((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs));
+            return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.GetDeferral(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs);
         }
     
         /// <summary>
@@ -146,11 +146,11 @@ namespace Microsoft.Web.WebView2.Core
             get
             {
                 // Read through the second interface, unlike State, which is on the base one.
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgs2Methods.get_Handled((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs2));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgs2Methods.get_Handled(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs2);
             }
             set
             {
-                ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgs2Methods.set_Handled((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs2), value);
+                ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgs2Methods.set_Handled(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs2, value);
             }
         }
     
@@ -161,7 +161,7 @@ namespace Microsoft.Web.WebView2.Core
         {
             get
             {
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.get_IsUserInitiated((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.get_IsUserInitiated(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs);
             }
         }
     
@@ -172,7 +172,7 @@ namespace Microsoft.Web.WebView2.Core
         {
             get
             {
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.get_PermissionKind((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.get_PermissionKind(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs);
             }
         }
     
@@ -190,11 +190,11 @@ namespace Microsoft.Web.WebView2.Core
             get
             {
                 // Read and written through the third interface only.
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgs3Methods.get_SavesInProfile((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs3));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgs3Methods.get_SavesInProfile(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs3);
             }
             set
             {
-                ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgs3Methods.set_SavesInProfile((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs3), value);
+                ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgs3Methods.set_SavesInProfile(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs3, value);
             }
         }
     
@@ -207,13 +207,13 @@ namespace Microsoft.Web.WebView2.Core
         {
             get
             {
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.get_State((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.get_State(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs);
             }
             set
             {
                 // Writes straight to the native object. Nothing is cached here, so a later get
                 // reflects whatever the native side holds.
-                ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.set_State((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs), value);
+                ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.set_State(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs, value);
             }
         }
     
@@ -224,7 +224,7 @@ namespace Microsoft.Web.WebView2.Core
         {
             get
             {
-                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.get_Uri((this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs));
+                return ABI.Microsoft.Web.WebView2.Core.ICoreWebView2PermissionRequestedEventArgsMethods.get_Uri(this._objRef_global__Microsoft_Web_WebView2_Core_ICoreWebView2PermissionRequestedEventArgs);
             }
         }
     
