@@ -75,7 +75,7 @@ namespace Microsoft.Web.WebView2.Core
         /// Removing one kind keeps the unnamed bits: All &amp; ~Document is 0xFFFFFFFE, not
         /// SharedWorker | ServiceWorker (6).
         /// </summary>
-        All = 4294967295u,
+        All = uint.MaxValue,
     }
 
     /// <summary>
