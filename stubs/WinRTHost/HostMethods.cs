@@ -1,6 +1,6 @@
-// Part of the stand-in for the browser runtime (part 2): the methods that the jobs call on host
-// objects (deferrals, response headers and their iteration, browser extension actions), and the
-// native interfaces of Windows.Foundation that those methods hand out.
+// Part of the stand-in for the browser runtime (part 2): the methods that the projection calls on
+// host objects (deferrals, response headers and their iteration, browser extension actions), and
+// the native interfaces of Windows.Foundation that those methods hand out.
 using System;
 using System.Collections.Generic;
 using System.Linq;

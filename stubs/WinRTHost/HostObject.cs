@@ -1,7 +1,7 @@
 // Stand-in for the browser runtime's side of part 2 (the host). It builds the native objects that
 // the projection wraps: one object answers several interfaces, each a vtable built from its table
 // (HostInterface), with a stable pointer per interface. Slots read and write the object's named
-// values, add and remove event delegates by token, and run the few methods the jobs call.
+// values, add and remove event delegates by token, and run the few methods the projection calls.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -68,7 +68,8 @@ namespace WinRTHost
         }
 
         /// <summary>
-        /// An object that answers IInspectable alone, for runtime classes that the jobs only hand on.
+        /// An object that answers IInspectable alone, for runtime classes that the projection only
+        /// hands on.
         /// </summary>
         public static HostObject Inspectable() => new(new HostInterface(() => WinRT.Interop.IID.IID_IInspectable));
 
