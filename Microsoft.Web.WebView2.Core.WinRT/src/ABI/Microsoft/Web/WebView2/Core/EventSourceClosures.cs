@@ -3,8 +3,8 @@ using global::WinRT;
 
 namespace ABI.Microsoft.Web.WebView2.Core
 {
-    // The other half of the event-source closures in ICoreWebView2CompositionController.cs: each
-    // creates the event source over the add and remove slots of the interface that declares the event.
+    // The other half of the event-source closures in EventSourceGetters.cs: each creates the event
+    // source over the add and remove slots of the interface that declares the event.
     internal static partial class ICoreWebView2CompositionControllerMethods
     {
         internal static Guid IID => typeof(global::Microsoft.Web.WebView2.Core.ICoreWebView2CompositionController).GUID;
